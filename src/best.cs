@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class best : MonoBehaviour
+{
+	public virtual void Start()
+	{
+			((TextMesh)GetComponent(typeof(TextMesh))).text=(PlayerPrefs.GetInt("high")+String.Empty);	
+	}
+	public virtual void Update()
+	{
+	}
+	public virtual void Main()
+{
+		
+	}
+}

@@ -1,0 +1,38 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class menu : MonoBehaviour
+{
+	/// <summary>
+	/// 0 mutes all audio in ball_move.Start. Any other value restores it.
+	/// </summary>
+	[NonSerialized]
+	public static int flag=1;
+	public Texture2D   image;
+	[NonSerialized]
+	public static float x=(Screen.width+50);
+	public Texture2D on;
+	public Texture2D off;
+	[NonSerialized]
+	public static int inst;
+	public virtual void Start ()
+	{
+		camera.aspect=0.5859375f;
+		inst=0;	
+	}	
+	// Update is called once per frame
+	public virtual void Update ()
+	{
+	
+		// Escape also maps to the Android back key, which quits from here.
+		if (Input.GetKey (KeyCode.Escape)==true) {
+            Application.Quit ();
+        }
+		
+	}
+	public virtual void Main()
+{
+		
+	}
+}
