@@ -62,6 +62,7 @@ public class ball_move : MonoBehaviour
 		str=String.Empty;
 		// Static fields would otherwise carry over from the previous run.
 		random_bar.speed=1;
+		start_pause.crash=0;
 	}
 	public virtual void FixedUpdate ()
 	{

@@ -42,6 +42,18 @@ public class start_pause : UnityEngine.MonoBehaviour
 			UnityEngine.Time.timeScale = 1;
 			flag = 2;
 		}
+		// A crash ends the game: the game-over panel comes in and a beaten best is stored.
+		if (crash == 1)
+		{
+			share_last.flag = 1;
+			if (ball_move.score > UnityEngine.PlayerPrefs.GetInt("high"))
+				UnityEngine.PlayerPrefs.SetInt("high", ball_move.score);
+			crash = 2;
+		}
+		if (restart.flag == 1)
+			UnityEngine.Application.LoadLevel(1);
+		if (back.flag == 1)
+			UnityEngine.Application.LoadLevel(0);
 	}
 	
 	public virtual void Main()

@@ -234,6 +234,43 @@ public class GameTests
 	}
 
 	[Fact]
+	public void CrashBanksLivesStopsTheBarsAndBringsTheGameOverPanel()
+	{
+		PlayerPrefs.SetInt("high", 0);
+		Begin(1);
+		Run("frames 1");
+		ball_move.life = 2;
+		Run("key up", "frames 50");
+		Assert.Null(Find("Ball"));
+		Assert.NotNull(Find("crash"));
+		// The ball reaches the spikes on its 42nd frame up.
+		Assert.Equal(1 + 42 + 2 * 50, ball_move.score);
+		Assert.Equal(ball_move.score, PlayerPrefs.GetInt("high"));
+		Assert.Equal(-1.5f, At("_game_over").y);
+		Assert.Equal(0.0257597f, At("share").x);
+		float y = LastBar().transform.position.y;
+		Run("frames 10");
+		Assert.Equal(y, LastBar().transform.position.y);
+		Run("frames 40");
+		Assert.Null(Find("crash"));
+	}
+
+	[Fact]
+	public void RestartScoresAgainAndBackShowsTheNewBest()
+	{
+		PlayerPrefs.SetInt("high", 0);
+		Begin(1);
+		Run("frames 100", "key up", "frames 60");
+		int best = PlayerPrefs.GetInt("high");
+		Run("click restart", "frames 2", "frames 10");
+		Assert.NotNull(Find("Ball"));
+		Assert.Equal("11", Get<TextMesh>("score").text);
+		Run("key up", "frames 60", "click back", "frames 2");
+		Assert.Equal(0, Engine.level);
+		Assert.Equal(best.ToString(), Get<TextMesh>("best").text);
+	}
+
+	[Fact]
 	public void ShareOpensTheFeedDialogWithTheScore()
 	{
 		Begin(1);
