@@ -31,6 +31,12 @@ public class menu : MonoBehaviour
         }
 		
 	}
+	// Sound button: on while flag is 1, off while 0; a tap flips it.
+	public virtual void OnGUI ()
+	{
+		if(GUI.Button(new Rect(0,20,Screen.width/5,Screen.width/5),flag==1?on:off))
+			flag=1-flag;
+	}
 	public virtual void Main()
 {
 		

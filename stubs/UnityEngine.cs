@@ -315,7 +315,9 @@ namespace UnityEngine
 	public static class GUI
 	{
 		// The frame's tap goes to the first button whose rect holds it.
-		public static bool Button(Rect rect, Texture image, GUIStyle style)
+		public static bool Button(Rect rect, Texture image, GUIStyle style) => Button(rect, image);
+
+		public static bool Button(Rect rect, Texture image)
 		{
 			Engine.drawn.Add(("button " + image?.name, rect));
 			if (Engine.tap is Vector2 p && rect.Contains(p))

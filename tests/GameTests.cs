@@ -83,6 +83,20 @@ public class GameTests
 	}
 
 	[Fact]
+	public void SoundButtonChoosesTheGameVolume()
+	{
+		Begin(0);
+		Run("tap 10 30", "frames 1", "frames 1");
+		Assert.True(Drawn("button off"));
+		Run("click play", "frames 2");
+		Assert.Equal(0, AudioListener.volume);
+		Run("key escape", "frames 2", "tap 10 30", "frames 1", "frames 1");
+		Assert.True(Drawn("button on"));
+		Run("click play", "frames 2");
+		Assert.Equal(1, AudioListener.volume);
+	}
+
+	[Fact]
 	public void AxisTiltAndUpKeySteerTheBall()
 	{
 		Begin(1);
