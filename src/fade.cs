@@ -11,7 +11,7 @@ public class fade : MonoBehaviour
 	{
 	
 		// Starts a one-second color tween on this object at spawn.
-		iTween.ColorTo(gameObject,iTween.Hash("color","Color.red","time",1.0f,"easeType","easeInOutBack","LoopType","loop"));
+		iTween.ColorTo(gameObject,iTween.Hash("color",Color.red,"time",1.0f,"easeType","easeInOutBack","LoopType","loop"));
 	}
 	
 	// Update is called once per frame

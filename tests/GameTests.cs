@@ -178,17 +178,28 @@ public class GameTests
 		}
 	}
 
-	[Fact]
-	public void LifePickupAddsALifeAndFiftyPoints()
+	// The ball at x picks up a life that rises into it; gives the x of its "+ 1" label.
+	static float PickUp(float x)
 	{
-		Begin(1);
-		Spawn(Get<random_bar>("bar").life, 0, -0.7f);
+		Find("Ball").transform.position = new Vector3(x, 0, 0);
+		Spawn(Get<random_bar>("bar").life, x, -0.7f);
 		Run("frames 30");
-		Assert.Equal("1", Get<TextMesh>("lives").text);
-		Assert.True(Drawn("label + 1"));
-		Assert.Equal(30 + 50, ball_move.score);
+		float labelX = Engine.drawn.First(d => d.what == "label + 1").rect.x;
 		Run("frames 60");
 		Assert.False(Drawn("label + 1"));
+		return labelX;
+	}
+
+	[Fact]
+	public void LifePickupAddsALifeFiftyPointsAndALabelBesideIt()
+	{
+		Begin(1);
+		float right = PickUp(2);
+		Assert.Equal("1", Get<TextMesh>("lives").text);
+		Assert.Equal(90 + 50, ball_move.score);
+		float left = PickUp(-2);
+		Assert.Equal("2", Get<TextMesh>("lives").text);
+		Assert.True(right > left);
 	}
 
 	[Fact]
@@ -256,7 +267,8 @@ public class GameTests
 		ball_move.life = 2;
 		Run("key up", "frames 50");
 		Assert.Null(Find("Ball"));
-		Assert.NotNull(Find("crash"));
+		var flash = Get<Renderer>("crash").material.color;
+		Assert.True(flash.r == 1 && flash.g < 1 && flash.b < 1);
 		// The ball reaches the spikes on its 42nd frame up.
 		Assert.Equal(1 + 42 + 2 * 50, ball_move.score);
 		Assert.Equal(ball_move.score, PlayerPrefs.GetInt("high"));
