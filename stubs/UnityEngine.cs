@@ -400,9 +400,8 @@ namespace UnityEngine
 
 		static void Send(string message)
 		{
-			foreach (var c in Live())
-				if (c.started)
-					Call(c, message);
+			foreach (var g in scene.ToArray())
+				SendTo(g, message);
 		}
 
 		public static void SendTo(GameObject g, string message, params object[] args)
