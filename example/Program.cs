@@ -33,7 +33,7 @@ public static class Program
 					Input.axis = Number(w[1]);
 					break;
 				case "key":
-					Input.keys.Add(w[1]);
+					Input.Press(w[1]);
 					break;
 				case "click":
 					var g = GameObject.Find(w[1]);

@@ -25,8 +25,8 @@ public class menu : MonoBehaviour
 	public virtual void Update ()
 	{
 	
-		// Escape also maps to the Android back key, which quits from here.
-		if (Input.GetKey (KeyCode.Escape)==true) {
+		// Escape also maps to the Android back key: a press made here quits, not one still held from the game.
+		if (Input.GetKeyDown (KeyCode.Escape)==true) {
             Application.Quit ();
         }
 		

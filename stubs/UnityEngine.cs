@@ -84,15 +84,18 @@ namespace UnityEngine
 
 	public enum KeyCode { Escape }
 
-	// Reads what the example sets; a key counts as pressed for the one frame it is given.
+	// Reads what the example sets; a key given goes down on the next frame and is held for 5 frames (0.1 s),
+	// as a tap on a real key is.
 	public static class Input
 	{
 		public static Vector3 acceleration;
 		public static float axis;
-		public static HashSet<string> keys = new HashSet<string>();
+		public static Dictionary<string, int> keys = new Dictionary<string, int>();
+		public static void Press(string name) { keys[name] = Engine.frame + 1; }
 		public static float GetAxis(string name) => name == "Horizontal" ? axis : 0;
-		public static bool GetKey(KeyCode key) => keys.Contains(key.ToString().ToLower());
-		public static bool GetKeyDown(string name) => keys.Contains(name);
+		public static bool GetKey(KeyCode key) => keys.TryGetValue(key.ToString().ToLower(), out int f) && f <= Engine.frame && Engine.frame < f + 5;
+		public static bool GetKeyDown(KeyCode key) => GetKeyDown(key.ToString().ToLower());
+		public static bool GetKeyDown(string name) => keys.TryGetValue(name, out int f) && f == Engine.frame;
 	}
 
 	public static class Application
@@ -336,7 +339,7 @@ namespace UnityEngine
 	{
 		public static List<GameObject> scene = new List<GameObject>();
 		public static Dictionary<int, Action> levels = new Dictionary<int, Action>();
-		public static int level, pending = -1;
+		public static int level, pending = -1, frame;
 		public static Vector2? tap;
 		public static List<(string what, Rect rect)> drawn = new List<(string, Rect)>();
 		public static List<string> urls = new List<string>();
@@ -359,6 +362,7 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
+			frame++;
 			Time.deltaTime = 0.02f * Time.timeScale;
 			Time.time += Time.deltaTime;
 			foreach (var c in Live())
@@ -376,7 +380,6 @@ namespace UnityEngine
 			drawn.Clear();
 			Send("OnGUI");
 			tap = null;
-			Input.keys.Clear();
 			foreach (var d in new List<KeyValuePair<Object, float>>(destroys))
 				if (d.Value <= Time.time)
 				{

@@ -18,6 +18,7 @@ public class GameTests
 		Engine.quit = false;
 		Input.acceleration = new Vector3();
 		Input.axis = 0;
+		Input.keys.Clear();
 		Levels.Register();
 		Engine.Load(0);
 		Run("frames 1");
@@ -319,6 +320,9 @@ public class GameTests
 		Run("tap 10 30", "frames 1", "key escape", "frames 1");
 		Assert.Equal(0, Engine.level);
 		Assert.Equal(1, Time.timeScale);
+		// The menu stays while the key is still held.
+		Run("frames 5");
+		Assert.False(Engine.quit);
 	}
 
 	[Fact]
