@@ -18,9 +18,8 @@ public class a : MonoBehaviour
 		// Wraps from -10 back to +10 by adding 20.
 		if(transform.position.x<=-10)
 			{
-				float i=transform.position.x+20;
 				position=transform.position;
-				position.x=i;
+				position.x=transform.position.x+20;
 				transform.position=position;
 				}
 	}

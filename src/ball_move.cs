@@ -99,9 +99,9 @@ public class ball_move : MonoBehaviour
 			dir.Normalize();
 		//Move object
 			if(move==0)
-				transform.Translate((Vector3)(dir *speed * Time.deltaTime));
+				transform.Translate(dir *speed * Time.deltaTime);
 			else
-				transform.Translate((Vector3)(-dir *speed * Time.deltaTime*.5f));
+				transform.Translate(-dir *speed * Time.deltaTime*.5f);
 		// Keyboard input adds to the tilt at up to 3 units/s.
 		transform.Translate(Input.GetAxis("Horizontal")*Time.deltaTime*3,0,0);
 	
@@ -114,15 +114,14 @@ public class ball_move : MonoBehaviour
 	if(multi>0)
 		{
 		// Multiplier badge sits at x=0 while multi lasts and at x=-10 otherwise.
-		int i=0;
 			    Vector3 multiPosition=multi_.transform.position;
-			    multiPosition.x=i;
+			    multiPosition.x=0;
 			    multi_.transform.position=multiPosition;
 			}
 			else
-			{int pos=-(10);
+			{
 			Vector3 multiPosition=multi_.transform.position;
-			multiPosition.x=pos;
+			multiPosition.x=-10;
 			multi_.transform.position=multiPosition;
 			
 			}
@@ -150,8 +149,7 @@ public class ball_move : MonoBehaviour
 		crash.c++;
 		score+=life*50;
 		start_pause.crash=1;
-		Transform clone = null;
-			    clone=Instantiate(crashb,transform.position,transform.rotation) as Transform;
+		Instantiate(crashb,transform.position,transform.rotation);
 				Destroy(gameObject);
 		}
 		else if(collision.transform.name!="bar(clone)")

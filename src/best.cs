@@ -6,7 +6,7 @@ public class best : MonoBehaviour
 {
 	public virtual void Start()
 	{
-			((TextMesh)GetComponent(typeof(TextMesh))).text=(PlayerPrefs.GetInt("high")+String.Empty);	
+			GetComponent<TextMesh>().text=PlayerPrefs.GetInt("high")+String.Empty;	
 	}
 	public virtual void Update()
 	{

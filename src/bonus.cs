@@ -16,8 +16,7 @@ public class bonus : MonoBehaviour
 		// Ball pickup spawns the point popup, adds one to life and removes itself.
 		if(collision.transform.name=="Ball")
 		{
-			Transform clone = null;
-			    clone=Instantiate(point,transform.position,transform.rotation) as Transform;
+			Instantiate(point,transform.position,transform.rotation);
            ball_move.life++;
 			Destroy(gameObject);
 		}

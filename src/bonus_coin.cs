@@ -15,7 +15,7 @@ public class bonus_coin : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-	((TextMesh)GetComponent(typeof(TextMesh))).text=(ball_move.life+String.Empty);
+	GetComponent<TextMesh>().text=ball_move.life+String.Empty;
 	}
 	public virtual void Main()
 {

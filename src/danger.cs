@@ -60,11 +60,9 @@ public class danger : MonoBehaviour
 	}
 	public virtual void create()
 	{
-		Transform clone = null;
-			    clone=Instantiate(star,transform.position,transform.rotation) as Transform;
-				int rand=UnityEngine.Random.Range(16,32);
+		Transform clone=Instantiate(star,transform.position,transform.rotation) as Transform;
 				Vector3 position=clone.transform.position;
-				position.y=rand;
+				position.y=UnityEngine.Random.Range(16,32);
 				clone.transform.position=position;
 				// Range gives 0..4. Even values give x=1, 1 gives -1 and 3 gives 1, so x is -1 one
 				// time in five.
@@ -73,9 +71,8 @@ public class danger : MonoBehaviour
 					r=1;
 						else
 						r=r-2;
-				int z=r;
 				position=clone.transform.position;
-				position.x=z;
+				position.x=r;
 				clone.transform.position=position;
 				Destroy(gameObject);
 	}

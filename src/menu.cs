@@ -26,7 +26,7 @@ public class menu : MonoBehaviour
 	{
 	
 		// Escape also maps to the Android back key: a press made here quits, not one still held from the game.
-		if (Input.GetKeyDown (KeyCode.Escape)==true) {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
             Application.Quit ();
         }
 		

@@ -19,7 +19,7 @@ public class point : MonoBehaviour
 		Point=1;
 		// Integer Range excludes its max, so each offset is -1 or 0.
 		PointPosition=transform.position + new Vector3(UnityEngine.Random.Range(-1, 1),0,UnityEngine.Random.Range(-1, 1));
-		screenPos2 = Camera.main.camera.WorldToScreenPoint(PointPosition);
+		screenPos2 = Camera.main.WorldToScreenPoint(PointPosition);
 		targY =Screen.height /2;
 	}
 	public virtual void Update()

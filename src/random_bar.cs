@@ -35,29 +35,25 @@ public class random_bar : MonoBehaviour
 			{
 			time=0;
 			flag=2;
-		Transform clone = null;
-		Transform clone2 = null;
-		Transform clone4 = null;
 			   // Range gives 0..4, so a spike (kataa) replaces the bar one time in five. pointer
 			   // reaching difficulty forces a bar, which caps spikes in a row.
 			   if(UnityEngine.Random.Range(0,5)!=4 || ball_move.pointer==difficulty)
 				   { 
 					ball_move.pointer=0;
-					clone=Instantiate(bar,transform.position,transform.rotation) as Transform;
+					Transform clone=Instantiate(bar,transform.position,transform.rotation) as Transform;
 				Vector3 clonePosition=clone.transform.position;
 				clonePosition.y=-6;
 				clone.transform.position=clonePosition;
 				// Bar is placed at y=-6 with x uniform in [-2.3, 2.3].
-				float position=UnityEngine.Random.Range(-2.3f,2.3f);
 				clonePosition=clone.transform.position;
-				clonePosition.x=position;
+				clonePosition.x=UnityEngine.Random.Range(-2.3f,2.3f);
 				clone.transform.position=clonePosition;
 				// Range gives 5..9, so 4 in 5 bars also get a life pickup. count limits this to
 				// one per spawner.
 				if(UnityEngine.Random.Range(5,10)!=7 && count==0)
 				   {
 						count++;
-						clone4=Instantiate(life,transform.position,transform.rotation) as Transform;
+						Transform clone4=Instantiate(life,transform.position,transform.rotation) as Transform;
 				// Pickup sits just above the bar (y -5.5) at the same x, rotated to (0,90,0).
 				Vector3 lifePosition=clone4.transform.position;
 				lifePosition.y=-5.5f;
@@ -81,13 +77,12 @@ public class random_bar : MonoBehaviour
 				{
 				  // Counts consecutive spikes for the cap above.
 				  ball_move.pointer++;
-				  clone2=Instantiate(kataa,transform.position,transform.rotation) as Transform;
+				  Transform clone2=Instantiate(kataa,transform.position,transform.rotation) as Transform;
 				Vector3 clone2Position=clone2.transform.position;
 				clone2Position.y=-6;
 				clone2.transform.position=clone2Position;
-				float position1=UnityEngine.Random.Range(-2.3f,2.3f);
 				clone2Position=clone2.transform.position;
-				clone2Position.x=position1;
+				clone2Position.x=UnityEngine.Random.Range(-2.3f,2.3f);
 				clone2.transform.position=clone2Position;
 				}
 			

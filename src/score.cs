@@ -15,7 +15,7 @@ public class score : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		((TextMesh)GetComponent(typeof(TextMesh))).text = String.Empty +ball_move.score+ball_move.str;
+		GetComponent<TextMesh>().text = String.Empty +ball_move.score+ball_move.str;
 	}
 	public virtual void Main()
 {

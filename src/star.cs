@@ -36,8 +36,7 @@ public class star : UnityEngine.MonoBehaviour
 	{
 		if (collision.transform.name == "Ball")
 		{
-			UnityEngine.Transform t = null;
-			t = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(point, this.transform.position, this.transform.rotation)));
+			UnityEngine.Object.Instantiate(point, this.transform.position, this.transform.rotation);
 			ball_move.multi = 5;
 			create();
 		}
@@ -51,12 +50,10 @@ public class star : UnityEngine.MonoBehaviour
 	
 	public virtual void create()
 	{
-		UnityEngine.Transform t = null;
-		t = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.e, this.transform.position, this.transform.rotation)));
+		UnityEngine.Transform t = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.e, this.transform.position, this.transform.rotation);
 		// Integer Range excludes the max, so the height is 8 to 15.
-		int x = UnityEngine.Random.Range(8, 16);
 		UnityEngine.Vector3 r = t.transform.position;
-		r.y = x;
+		r.y = UnityEngine.Random.Range(8, 16);
 		t.transform.position = r;
 		this.r = UnityEngine.Random.Range(0, 5);
 		
@@ -66,9 +63,8 @@ public class star : UnityEngine.MonoBehaviour
 		else
 			this.r -= 2;
 		
-		int u = this.r;
 		UnityEngine.Vector3 s = t.transform.position;
-		s.x = u;
+		s.x = this.r;
 		t.transform.position = s;
 		// The replacement is already spawned, so the item keeps existing.
 		UnityEngine.Object.Destroy(this.gameObject);

@@ -205,6 +205,7 @@ namespace UnityEngine
 		public Collider collider => GetComponent(typeof(Collider)) as Collider;
 		public GUITexture guiTexture => GetComponent(typeof(GUITexture)) as GUITexture;
 		public Component GetComponent(Type type) => gameObject.GetComponent(type);
+		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 	}
 
 	public class Behaviour : Component { }
