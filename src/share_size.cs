@@ -1,12 +1,13 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class share_size : UnityEngine.MonoBehaviour
+public class share_size : MonoBehaviour
 {
 	public virtual void Start()
 	{
 		// On an 800x600 screen the inset is 60 pixels wide, 160 tall.
-		this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 0.1f * UnityEngine.Screen.height, 0.2f * UnityEngine.Screen.width);
+		guiTexture.pixelInset = new Rect(0, 0, 0.1f * Screen.height, 0.2f * Screen.width);
 	}
 	
 	public virtual void Main()

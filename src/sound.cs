@@ -1,7 +1,8 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class sound : UnityEngine.MonoBehaviour
+public class sound : MonoBehaviour
 {
 	/// <summary>
 	/// Has no fields or behaviour beyond this empty Main.

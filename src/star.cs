@@ -1,17 +1,18 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class star : UnityEngine.MonoBehaviour
+public class star : MonoBehaviour
 {
-	private UnityEngine.Vector3 lastPosition;
+	private Vector3 lastPosition;
 
-	private UnityEngine.Vector3 lastVelocity;
+	private Vector3 lastVelocity;
 
-	private UnityEngine.Vector3 lastAngularVelocity;
+	private Vector3 lastAngularVelocity;
 
-	public UnityEngine.Transform e;
+	public Transform e;
 
-	public UnityEngine.Transform point;
+	public Transform point;
 
 	public int r;
 	
@@ -23,51 +24,51 @@ public class star : UnityEngine.MonoBehaviour
 	{
 		// Saved before moving so a collision can undo the physics push and restore this step's
 		// state.
-		lastPosition = this.transform.position;
-		lastVelocity = this.rigidbody.velocity;
-		lastAngularVelocity = this.rigidbody.angularVelocity;
-		this.transform.Translate(-UnityEngine.Vector3.up * UnityEngine.Time.deltaTime * 0.6f);
+		lastPosition = transform.position;
+		lastVelocity = rigidbody.velocity;
+		lastAngularVelocity = rigidbody.angularVelocity;
+		transform.Translate(-Vector3.up * Time.deltaTime * 0.6f);
 		
-		if (!(this.transform.position.y > -6))
+		if (!(transform.position.y > -6))
 			create();
 	}
 
-	public virtual void OnCollisionEnter(UnityEngine.Collision collision)
+	public virtual void OnCollisionEnter(Collision collision)
 	{
 		if (collision.transform.name == "Ball")
 		{
-			UnityEngine.Object.Instantiate(point, this.transform.position, this.transform.rotation);
+			Instantiate(point, transform.position, transform.rotation);
 			ball_move.multi = 5;
 			create();
 		}
 		
-		this.transform.position = lastPosition;
-		this.rigidbody.velocity = lastVelocity;
-		this.rigidbody.angularVelocity = lastAngularVelocity;
+		transform.position = lastPosition;
+		rigidbody.velocity = lastVelocity;
+		rigidbody.angularVelocity = lastAngularVelocity;
 		// Each collider is handled once; later contacts with it are ignored.
-		UnityEngine.Physics.IgnoreCollision(this.collider, collision.collider);
+		Physics.IgnoreCollision(collider, collision.collider);
 	}
 	
 	public virtual void create()
 	{
-		UnityEngine.Transform t = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.e, this.transform.position, this.transform.rotation);
+		Transform t = (Transform)Instantiate(e, transform.position, transform.rotation);
 		// Integer Range excludes the max, so the height is 8 to 15.
-		UnityEngine.Vector3 r = t.transform.position;
-		r.y = UnityEngine.Random.Range(8, 16);
-		t.transform.position = r;
-		this.r = UnityEngine.Random.Range(0, 5);
+		Vector3 position = t.transform.position;
+		position.y = UnityEngine.Random.Range(8, 16);
+		t.transform.position = position;
+		r = UnityEngine.Random.Range(0, 5);
 		
 		// Maps 0..4 to -2, 0, 0, 0, 2, so x is -2, 0 or 2, with 0 three times in five.
-		if (this.r % 2 == 1)
-			this.r = 0;
+		if (r % 2 == 1)
+			r = 0;
 		else
-			this.r -= 2;
+			r -= 2;
 		
-		UnityEngine.Vector3 s = t.transform.position;
-		s.x = this.r;
-		t.transform.position = s;
+		position = t.transform.position;
+		position.x = r;
+		t.transform.position = position;
 		// The replacement is already spawned, so the item keeps existing.
-		UnityEngine.Object.Destroy(this.gameObject);
+		Destroy(gameObject);
 	}
 	
 	public virtual void Main()

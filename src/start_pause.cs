@@ -1,7 +1,8 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class start_pause : UnityEngine.MonoBehaviour
+public class start_pause : MonoBehaviour
 {
 	public float x;
 	public float t;
@@ -9,7 +10,7 @@ public class start_pause : UnityEngine.MonoBehaviour
 	[NonSerialized]
 	public static int j;
 
-	public UnityEngine.Texture2D image;
+	public Texture2D image;
 	
 	[NonSerialized]
 	public static int flag;
@@ -19,15 +20,15 @@ public class start_pause : UnityEngine.MonoBehaviour
 	[NonSerialized]
 	public static int crash;
 
-	public UnityEngine.Texture2D start;
+	public Texture2D start;
 	
-	public UnityEngine.GUIStyle style;
+	public GUIStyle style;
 
-	public UnityEngine.GUIStyle style1;
+	public GUIStyle style1;
 
-	public UnityEngine.GUIStyle style2;
+	public GUIStyle style2;
 
-	public UnityEngine.GUIStyle style3;
+	public GUIStyle style3;
 	
 	/// <summary>
 	/// Time.timeScale survives a scene load, so it is set back to 1 here or a paused game would
@@ -35,25 +36,25 @@ public class start_pause : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.Escape))
+		if (Input.GetKey(KeyCode.Escape))
 		{
-			UnityEngine.Object.Destroy(this.gameObject);
-			UnityEngine.Application.LoadLevel(0);
-			UnityEngine.Time.timeScale = 1;
+			Destroy(gameObject);
+			Application.LoadLevel(0);
+			Time.timeScale = 1;
 			flag = 2;
 		}
 		// A crash ends the game: the game-over panel comes in and a beaten best is stored.
 		if (crash == 1)
 		{
 			share_last.flag = 1;
-			if (ball_move.score > UnityEngine.PlayerPrefs.GetInt("high"))
-				UnityEngine.PlayerPrefs.SetInt("high", ball_move.score);
+			if (ball_move.score > PlayerPrefs.GetInt("high"))
+				PlayerPrefs.SetInt("high", ball_move.score);
 			crash = 2;
 		}
 		if (restart.flag == 1)
-			UnityEngine.Application.LoadLevel(1);
+			Application.LoadLevel(1);
 		if (back.flag == 1)
-			UnityEngine.Application.LoadLevel(0);
+			Application.LoadLevel(0);
 	}
 	
 	public virtual void Main()
