@@ -23,10 +23,7 @@ public class bonus : MonoBehaviour
 		if(collision.transform.name=="danger")
 		{
 			// A spike removes it only at y>=2. Below that it survives.
-			if(transform.position.y<2)
-			{
-			}
-			else
+			if(transform.position.y>=2)
 			Destroy(gameObject);
 		}
 		

@@ -24,10 +24,7 @@ public class danger : MonoBehaviour
         lastAngularVelocity = rigidbody.angularVelocity;
 		transform.Translate(Vector3.up * Time.deltaTime*speed);
 				// Once below y=-6 it spawns a star clone and removes itself.
-				if(transform.position.y>-6) 
-					{
-					}
-				else 
+				if(transform.position.y<=-6)
 					{
 					create();
 					}
@@ -49,8 +46,6 @@ public class danger : MonoBehaviour
 			crash.c++;
 			start_pause.crash=1;
 			speed=0;
-		}
-		else{
 		}
 		 // Whatever was hit, undo the push and ignore that collider from now on.
 		 transform.position = lastPosition;

@@ -29,7 +29,7 @@ public class star : MonoBehaviour
 		lastAngularVelocity = rigidbody.angularVelocity;
 		transform.Translate(-Vector3.up * Time.deltaTime * 0.6f);
 		
-		if (!(transform.position.y > -6))
+		if (transform.position.y <= -6)
 			create();
 	}
 
