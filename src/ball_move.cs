@@ -19,7 +19,7 @@ public class ball_move : MonoBehaviour
 	[NonSerialized]
 	public static int life;
 	[NonSerialized]
-	public static int pointer;
+	public static int spikesInRow;
 	
 	public GUIStyle style;
 	public GUIStyle style1;

@@ -23,7 +23,7 @@ public class facebook : MonoBehaviour
 	/// run in textual order.
 	/// </summary>
 	[NonSerialized]
-	public static string shareUrl ="https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=" +
+	public static string shareUrl ="https://www.facebook.com/dialog/feed?_path=feed&app_id=" + AppId + "&link=" +
 	Link + "&picture=" + ImageLink + "&name=" + Name + "&caption=" + Caption + "&description=" + Description +
 	"&redirect_uri=https%3A%2F%2Fwww.facebook.com";
 	public virtual void Start()
@@ -32,7 +32,7 @@ public class facebook : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 		Description="Hey i have scored " + ball_move.score + " Jungle Ball Roll.Click here to get it on your andoid.";
-				shareUrl ="https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=" +
+				shareUrl ="https://www.facebook.com/dialog/feed?_path=feed&app_id=" + AppId + "&link=" +
 	Link + "&picture=" + ImageLink + "&name=" + Name + "&caption=" + Caption + "&description=" + Description +
 	"&redirect_uri=https%3A%2F%2Fwww.facebook.com";
 	// Only spaces are encoded. Other characters in the parts go into the URL unchanged.

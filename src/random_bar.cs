@@ -35,11 +35,11 @@ public class random_bar : MonoBehaviour
 			{
 			time=0;
 			flag=2;
-			   // Range gives 0..4, so a spike (kataa) replaces the bar one time in five. pointer
+			   // Range gives 0..4, so a spike (kataa) replaces the bar one time in five. spikesInRow
 			   // reaching difficulty forces a bar, which caps spikes in a row.
-			   if(UnityEngine.Random.Range(0,5)!=4 || ball_move.pointer==difficulty)
+			   if(UnityEngine.Random.Range(0,5)!=4 || ball_move.spikesInRow==difficulty)
 				   { 
-					ball_move.pointer=0;
+					ball_move.spikesInRow=0;
 					Transform clone=Instantiate(bar,transform.position,transform.rotation) as Transform;
 				Vector3 clonePosition=clone.transform.position;
 				clonePosition.y=-6;
@@ -76,7 +76,7 @@ public class random_bar : MonoBehaviour
 				else
 				{
 				  // Counts consecutive spikes for the cap above.
-				  ball_move.pointer++;
+				  ball_move.spikesInRow++;
 				  Transform clone2=Instantiate(kataa,transform.position,transform.rotation) as Transform;
 				Vector3 clone2Position=clone2.transform.position;
 				clone2Position.y=-6;

@@ -18,8 +18,7 @@ public class rate : MonoBehaviour
 	}
 	public virtual void OnMouseDown ()
 	{
-		// Opens the same store page as facebook.Link.
-		Application.OpenURL("https://play.google.com/store/apps/details?id=com.pelvodex.Jungle_Ball_Roll");
+		Application.OpenURL(facebook.Link);
 	}
 	public virtual void Main()
 {

@@ -172,7 +172,7 @@ public class GameTests
 		Run("frames 1");
 		for (int i = 0; i < 30; i++)
 		{
-			ball_move.pointer = 1;
+			ball_move.spikesInRow = 1;
 			LastBar().transform.position = new Vector3(0, -4, 0);
 			Run("frames 1");
 			Assert.Equal("bar", LastBar().name);
